@@ -1,0 +1,7 @@
+namespace AfterLoad {
+    public partial class Default {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.Repeater rptImageList;
+    }
+}
