@@ -31,8 +31,7 @@ namespace AfterLoad {
             StringBuilder result = new StringBuilder();
             foreach (var image in pictureList) {
                 var picSrc = image.img.Replace("\\", "/");
-                var imgTag = new Default().SpliceTag(Convert.ToString(picSrc)).ToString();
-                result.Append(imgTag);
+                result.Append(new Default().SpliceTag(picSrc));
             }
 
             return result.ToString();
