@@ -16,7 +16,7 @@ namespace AfterLoad {
         private void LoadImages(int loadCount) {
             string root = HttpContext.Current.Server.MapPath("~/Images");
             string siteRoot = HttpContext.Current.Server.MapPath("~");
-            var pictureList = Directory.GetFiles(root).Select(images => new { img = images.Replace(siteRoot, "") }).Take(loadCount).ToList();
+            var pictureList = Directory.GetFiles(root).Select(file => new { img = file.Replace(siteRoot, "") }).Take(loadCount).ToList();
 
             rptImageList.DataSource = pictureList;
             rptImageList.DataBind();
@@ -26,7 +26,7 @@ namespace AfterLoad {
         public static string LoadImages(int loadCount, int skipCount) {
             string root = HttpContext.Current.Server.MapPath("~/Images");
             string siteRoot = HttpContext.Current.Server.MapPath("~");
-            var pictureList = Directory.GetFiles(root).Select(images => new { img = images.Replace(siteRoot, "") }).Skip(skipCount).Take(loadCount).ToList();
+            var pictureList = Directory.GetFiles(root).Select(file => new { img = file.Replace(siteRoot, "") }).Skip(skipCount).Take(loadCount).ToList();
 
             StringBuilder result = new StringBuilder();
             foreach (var image in pictureList) {
